@@ -40,7 +40,22 @@ namespace CatchBird.Tests
         // Puts the player on a bird's home and lets a tick pick it up.
         void PickUp(string bird)
         {
-            MovePlayer(Get<Passaro>(bird).Rec1.X, Get<Passaro>(bird).Rec1.Y);
+            Player.Rec1 = Get<Passaro>(bird).Rec1;
+            Tick();
+        }
+
+        // Starts a round, queues p2 then p5, and leaves the player at its start, clear of both.
+        void QueueTwoBirdsAndStepAway()
+        {
+            Key(Keys.Enter);
+            PickUp("p2");
+            PickUp("p5");
+            MovePlayer(370, 320);
+        }
+
+        void CatTouchesPlayer()
+        {
+            Get<Gato>("gato3").Rec1 = Player.Rec1;
             Tick();
         }
 
@@ -113,12 +128,8 @@ namespace CatchBird.Tests
         [Test]
         public void ACatTouchCostsALifeAndSendsTheHeadBirdHome()
         {
-            Key(Keys.Enter);
-            PickUp("p2");
-            PickUp("p5");
-            MovePlayer(370, 320);
-            Get<Gato>("gato3").Rec1 = Player.Rec1;
-            Tick();
+            QueueTwoBirdsAndStepAway();
+            CatTouchesPlayer();
 
             Assert.AreEqual(2, Player.Vidas);
             Assert.AreEqual(new Point(650, 520), Get<Gato>("gato3").Rec1.Location);
@@ -130,14 +141,11 @@ namespace CatchBird.Tests
         [Test]
         public void TouchedBirdsQueueInOrderAndFollowThePlayer()
         {
-            Key(Keys.Enter);
-            PickUp("p2");
-            PickUp("p5");
+            QueueTwoBirdsAndStepAway();
             Assert.IsTrue(Get<Passaro>("p2").NaFila && Get<Passaro>("p5").NaFila);
             Assert.AreSame(Get<Passaro>("p2"), Queue.Primeiro.Info);
             Assert.AreSame(Get<Passaro>("p5"), Queue.Ultimo.Info);
 
-            MovePlayer(370, 320);
             Tick();
             Assert.AreEqual(new Point(210, 25), Get<Passaro>("p2").Rec1.Location);
             Assert.AreEqual(new Point(725, 25), Get<Passaro>("p5").Rec1.Location);
@@ -183,13 +191,9 @@ namespace CatchBird.Tests
         [Test]
         public void LosingTheLastLifeEndsTheRoundAndEnterRestartsIt()
         {
-            Key(Keys.Enter);
-            PickUp("p2");
-            PickUp("p5");
-            MovePlayer(370, 320);
+            QueueTwoBirdsAndStepAway();
             Player.Vidas = 1;
-            Get<Gato>("gato3").Rec1 = Player.Rec1;
-            Tick();
+            CatTouchesPlayer();
 
             StringAssert.StartsWith("Você Perdeu todas as vidas.", Get<Label>("label1").Text);
             Assert.AreEqual(0, Get<int>("pontos"));
