@@ -234,6 +234,7 @@ namespace CatchBird
             e.Graphics.FillRectangle(brush, parede14);
             e.Graphics.FillRectangle(brush, parede15);
             e.Graphics.FillRectangle(brush, parede16);
+            brush.Dispose();
 
             e.Graphics.DrawImage(cestoImg1, cesto1);
             e.Graphics.DrawImage(cestoImg2, cesto2);
