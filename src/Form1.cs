@@ -90,7 +90,7 @@ namespace CatchBird
         Rectangle rec1 = new Rectangle(370, 320, 34, 33);
         Rectangle rec2 = new Rectangle(0, 0, 34, 33);
         /// <summary>
-        /// Home rectangles of birds p1 to p5, matching their constructor positions. resetPassaro
+        /// Home rectangles of birds p1 to p5, where the constructor places them. resetPassaro
         /// returns a bird here after delivery, after a cat hit and on Enter.
         /// </summary>
         Rectangle recP1 = new Rectangle(730, 540,34,33);
@@ -152,11 +152,11 @@ namespace CatchBird
             gato1 = new Gato(2, new Rectangle(20, 18, 34, 33), rec2, gImg);
             gato2 = new Gato(2, new Rectangle(650, 18, 34, 33), rec2, gImg);
             gato3 = new Gato(2, new Rectangle(650, 520, 34, 33), rec2, gImg);
-            p1 = new Passaro(5, false, new Rectangle(730, 540, 34, 33), rec2, p1Img);
-            p2 = new Passaro(5, false, new Rectangle(200, 20, 34, 33), rec2, p2Img);
-            p3 = new Passaro(5, false, new Rectangle(20, 540, 34, 33), rec2, p3Img);
-            p4 = new Passaro(5, false, new Rectangle(20, 20, 34, 33), rec2, p4Img);
-            p5 = new Passaro(5, false, new Rectangle(730, 20, 34, 33), rec2, p5Img);
+            p1 = new Passaro(5, false, recP1, rec2, p1Img);
+            p2 = new Passaro(5, false, recP2, rec2, p2Img);
+            p3 = new Passaro(5, false, recP3, rec2, p3Img);
+            p4 = new Passaro(5, false, recP4, rec2, p4Img);
+            p5 = new Passaro(5, false, recP5, rec2, p5Img);
         }
 
         /// <summary>
