@@ -102,9 +102,7 @@ namespace CatchBird
 
         public void moveCima()
         {
-            // The doubled sign is plain subtraction, so a positive vel moves the bird up the
-            // screen.
-            rec1.Y += +-vel;
+            rec1.Y += -vel;
             rec2.Y = 96;
             rec2.X += 32;
             // Columns cycle 0, 32, 64. From 64 the step gives 96, which is over 70 and wraps to 0,

@@ -99,9 +99,7 @@ namespace CatchBird
 
         public void moveCima()
         {
-            // Works as subtraction: with vel 5, a Y of 100 becomes 95, which moves the character
-            // up.
-            rec1.Y += + -vel;
+            rec1.Y += -vel;
             rec2.Y = 96;
             rec2.X += 32;
             // After the third frame (X 64, stepped to 96), the column wraps back to 0.
